@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ComColorTool.Core;
 using System.Resources;
@@ -235,7 +236,7 @@ namespace ComColorTool
             {
                 // Grid width is the sum of visible column widths plus room for the vertical
                 // scrollbar, so the footer chain ends where the last column ends.
-                gvCounter.Width = gvCounter.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + SystemInformation.VerticalScrollBarWidth;
+                gvCounter.Width = gvCounter.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + SystemInformation.VerticalScrollBarWidth;
                 // The form only ever grows here, never shrinks; it widens when the grid plus a 20
                 // pixel margin no longer fits the current maximum size.
                 if (MaximumSize.Width + 20 < gvCounter.Width)
