@@ -239,7 +239,7 @@ namespace ComColorTool
                 gvCounter.Width = gvCounter.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + SystemInformation.VerticalScrollBarWidth;
                 // The form only ever grows here, never shrinks; it widens when the grid plus a 20
                 // pixel margin no longer fits the current maximum size.
-                if (MaximumSize.Width + 20 < gvCounter.Width)
+                if (MaximumSize.Width < gvCounter.Width + 20)
                 {
                     MaximumSize = new Size(gvCounter.Width + 20, MaximumSize.Height);
                     Width = MaximumSize.Width;
