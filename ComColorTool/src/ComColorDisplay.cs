@@ -21,14 +21,14 @@ namespace ComColorTool
 
         private IContainer components;
         private OpenFileDialog openFileDialog1;
-        private Button button1;
+        private Button btnUpload;
         private DataGridView gvCounter;
         private Label lblSousTitre;
         private Label lblTitle;
         private Button btnExit;
         private Label lblDate;
         private ProgressBar progressBar1;
-        private Panel panel1;
+        private Panel pnlFooter;
         private TextBox txtMonoPrintInf;
         private TextBox txtColorPrintSup;
         private TextBox txtColorPrintInf;
@@ -36,7 +36,7 @@ namespace ComColorTool
         private TextBox txtMonoPrintTotal;
         private TextBox txtMonoPrintSup;
         private TextBox txtColorPrintTotal;
-        private PictureBox pictureBox2;
+        private PictureBox picColorLine;
         private Button btnExcel;
         private SaveFileDialog saveFileDialog1;
         private TextBox txtScanTotal;
@@ -67,7 +67,7 @@ namespace ComColorTool
         {
             lblTitle.Text = _resourceManager.GetString("Title");
             lblSousTitre.Text = _resourceManager.GetString("SsTitle");
-            button1.Text = _resourceManager.GetString("btnUpload");
+            btnUpload.Text = _resourceManager.GetString("btnUpload");
             Text = _resourceManager.GetString("FormTitle");
             btnExit.Text = _resourceManager.GetString("Exit");
             openFileDialog1.Title = _resourceManager.GetString("FileTitle");
@@ -78,10 +78,10 @@ namespace ComColorTool
 
             gvCounter.Visible = false;
             progressBar1.Visible = false;
-            panel1.Visible = false;
+            pnlFooter.Visible = false;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnUpload_Click(object sender, EventArgs e)
         {
             openFileDialog1.ShowDialog();
         }
@@ -95,7 +95,7 @@ namespace ComColorTool
             this.UseWaitCursor = !gvVisible;
             gvCounter.Visible = gvVisible;
             progressBar1.Visible = !gvVisible;
-            panel1.Visible = gvVisible;
+            pnlFooter.Visible = gvVisible;
         }
 
         private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
@@ -246,13 +246,13 @@ namespace ComColorTool
                 }
                 gvCounter.Left = (this.Size.Width - gvCounter.Size.Width) / 2;
             }
-            if (panel1.Visible)
+            if (pnlFooter.Visible)
             {
                 // Footer boxes are chained left to right, each starting at the previous box's
                 // Right and sized to the matching grid column, so box N sits under column N.
                 // Adding or reordering a column needs a matching box in this chain.
-                panel1.Top = gvCounter.Bottom;
-                // The 12 pixel shift offsets panel1's own left edge, which sits 12 pixels into the
+                pnlFooter.Top = gvCounter.Bottom;
+                // The 12 pixel shift offsets pnlFooter's own left edge, which sits 12 pixels into the
                 // form.
                 txtTotal.Left = gvCounter.Left - 12;
                 txtTotal.Width = gvCounter.Columns[0].Width;
@@ -336,14 +336,14 @@ namespace ComColorTool
             DataGridViewCellStyle rowsStyle = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(ComColorDisplay));
             this.openFileDialog1 = new OpenFileDialog();
-            this.button1 = new Button();
+            this.btnUpload = new Button();
             this.gvCounter = new DataGridView();
             this.lblSousTitre = new Label();
             this.lblTitle = new Label();
             this.btnExit = new Button();
             this.lblDate = new Label();
             this.progressBar1 = new ProgressBar();
-            this.panel1 = new Panel();
+            this.pnlFooter = new Panel();
             this.txtMonoTotal = new TextBox();
             this.txtMonoCopyTotal = new TextBox();
             this.txtColorTotal = new TextBox();
@@ -362,12 +362,12 @@ namespace ComColorTool
             this.txtColorPrintSup = new TextBox();
             this.txtColorPrintInf = new TextBox();
             this.txtTotal = new TextBox();
-            this.pictureBox2 = new PictureBox();
+            this.picColorLine = new PictureBox();
             this.btnExcel = new Button();
             this.saveFileDialog1 = new SaveFileDialog();
             ((ISupportInitialize)(this.gvCounter)).BeginInit();
-            this.panel1.SuspendLayout();
-            ((ISupportInitialize)(this.pictureBox2)).BeginInit();
+            this.pnlFooter.SuspendLayout();
+            ((ISupportInitialize)(this.picColorLine)).BeginInit();
             this.SuspendLayout();
             // 
             // openFileDialog1
@@ -377,16 +377,16 @@ namespace ComColorTool
             this.openFileDialog1.Multiselect = true;
             this.openFileDialog1.FileOk += new CancelEventHandler(this.openFileDialog1_FileOk);
             // 
-            // button1
+            // btnUpload
             // 
-            this.button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.button1.Location = new Point(1322, 502);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(238, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.btnUpload.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnUpload.Location = new Point(1322, 502);
+            this.btnUpload.Name = "btnUpload";
+            this.btnUpload.Size = new Size(238, 23);
+            this.btnUpload.TabIndex = 1;
+            this.btnUpload.Text = "button1";
+            this.btnUpload.UseVisualStyleBackColor = true;
+            this.btnUpload.Click += new EventHandler(this.btnUpload_Click);
             // 
             // gvCounter
             // 
@@ -495,31 +495,31 @@ namespace ComColorTool
             this.progressBar1.Size = new Size(1540, 27);
             this.progressBar1.TabIndex = 6;
             // 
-            // panel1
+            // pnlFooter
             // 
-            this.panel1.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.panel1.Controls.Add(this.txtMonoTotal);
-            this.panel1.Controls.Add(this.txtMonoCopyTotal);
-            this.panel1.Controls.Add(this.txtColorTotal);
-            this.panel1.Controls.Add(this.txtScanTotalA3);
-            this.panel1.Controls.Add(this.txtMonoCopySup);
-            this.panel1.Controls.Add(this.txtColorPrintTotal);
-            this.panel1.Controls.Add(this.txtScanTotal);
-            this.panel1.Controls.Add(this.txtMonoCopyInf);
-            this.panel1.Controls.Add(this.txtMonoPrintTotal);
-            this.panel1.Controls.Add(this.txtScanTotalA4);
-            this.panel1.Controls.Add(this.txtColorCopyTotal);
-            this.panel1.Controls.Add(this.txtMonoPrintSup);
-            this.panel1.Controls.Add(this.txtColorCopySup);
-            this.panel1.Controls.Add(this.txtMonoPrintInf);
-            this.panel1.Controls.Add(this.txtColorCopyInf);
-            this.panel1.Controls.Add(this.txtColorPrintSup);
-            this.panel1.Controls.Add(this.txtColorPrintInf);
-            this.panel1.Controls.Add(this.txtTotal);
-            this.panel1.Location = new Point(12, 474);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(1550, 22);
-            this.panel1.TabIndex = 7;
+            this.pnlFooter.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.pnlFooter.Controls.Add(this.txtMonoTotal);
+            this.pnlFooter.Controls.Add(this.txtMonoCopyTotal);
+            this.pnlFooter.Controls.Add(this.txtColorTotal);
+            this.pnlFooter.Controls.Add(this.txtScanTotalA3);
+            this.pnlFooter.Controls.Add(this.txtMonoCopySup);
+            this.pnlFooter.Controls.Add(this.txtColorPrintTotal);
+            this.pnlFooter.Controls.Add(this.txtScanTotal);
+            this.pnlFooter.Controls.Add(this.txtMonoCopyInf);
+            this.pnlFooter.Controls.Add(this.txtMonoPrintTotal);
+            this.pnlFooter.Controls.Add(this.txtScanTotalA4);
+            this.pnlFooter.Controls.Add(this.txtColorCopyTotal);
+            this.pnlFooter.Controls.Add(this.txtMonoPrintSup);
+            this.pnlFooter.Controls.Add(this.txtColorCopySup);
+            this.pnlFooter.Controls.Add(this.txtMonoPrintInf);
+            this.pnlFooter.Controls.Add(this.txtColorCopyInf);
+            this.pnlFooter.Controls.Add(this.txtColorPrintSup);
+            this.pnlFooter.Controls.Add(this.txtColorPrintInf);
+            this.pnlFooter.Controls.Add(this.txtTotal);
+            this.pnlFooter.Location = new Point(12, 474);
+            this.pnlFooter.Name = "pnlFooter";
+            this.pnlFooter.Size = new Size(1550, 22);
+            this.pnlFooter.TabIndex = 7;
             // 
             // txtMonoTotal
             // 
@@ -748,18 +748,18 @@ namespace ComColorTool
             this.txtTotal.TabIndex = 0;
             this.txtTotal.TextAlign = HorizontalAlignment.Center;
             // 
-            // pictureBox2
+            // picColorLine
             // 
-            this.pictureBox2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.pictureBox2.Image = Properties.Resources.ligne_chromatique;
-            this.pictureBox2.ImageLocation = "";
-            this.pictureBox2.InitialImage = null;
-            this.pictureBox2.Location = new Point(1, 542);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new Size(1570, 13);
-            this.pictureBox2.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.pictureBox2.TabIndex = 9;
-            this.pictureBox2.TabStop = false;
+            this.picColorLine.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.picColorLine.Image = Properties.Resources.ligne_chromatique;
+            this.picColorLine.ImageLocation = "";
+            this.picColorLine.InitialImage = null;
+            this.picColorLine.Location = new Point(1, 542);
+            this.picColorLine.Name = "picColorLine";
+            this.picColorLine.Size = new Size(1570, 13);
+            this.picColorLine.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.picColorLine.TabIndex = 9;
+            this.picColorLine.TabStop = false;
             // 
             // btnExcel
             // 
@@ -785,15 +785,15 @@ namespace ComColorTool
             this.BackColor = SystemColors.ControlLightLight;
             this.ClientSize = new Size(1564, 555);
             this.Controls.Add(this.btnExcel);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.pnlFooter);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.lblDate);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.lblSousTitre);
             this.Controls.Add(this.gvCounter);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.btnUpload);
+            this.Controls.Add(this.picColorLine);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.MaximumSize = new Size(1580, 1080);
             this.MinimumSize = new Size(800, 550);
@@ -801,9 +801,9 @@ namespace ComColorTool
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ComColorDisplay";
             ((ISupportInitialize)(this.gvCounter)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            ((ISupportInitialize)(this.pictureBox2)).EndInit();
+            this.pnlFooter.ResumeLayout(false);
+            this.pnlFooter.PerformLayout();
+            ((ISupportInitialize)(this.picColorLine)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,7 +21,7 @@ namespace ComColorTool.Tests
                 ResourceManager resources = new ResourceManager("ComColorTool.ComColorDisplay", typeof(ComColorDisplay).Assembly);
                 Assert.Equal(resources.GetString("FormTitle"), form.Text);
                 Assert.Equal(((Icon)resources.GetObject("$this.Icon")).Size, form.Icon.Size);
-                Assert.NotNull(((PictureBox)form.Controls["pictureBox2"]).Image);
+                Assert.NotNull(((PictureBox)form.Controls["picColorLine"]).Image);
             }
         }
 
@@ -32,7 +32,7 @@ namespace ComColorTool.Tests
             {
                 form.Show();
                 DataGridView grid = (DataGridView)form.Controls["gvCounter"];
-                Control footer = form.Controls["panel1"];
+                Control footer = form.Controls["pnlFooter"];
                 grid.DataSource = new List<ComColorDataToShown> { new ComColorDataToShown { Name = "alice" } };
                 grid.Visible = footer.Visible = true;
 
