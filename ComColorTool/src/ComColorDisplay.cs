@@ -101,8 +101,7 @@ namespace ComColorTool
         private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // FileNames holds every selected file, since the dialog allows multiple selection.
-            string[] filenames = ((OpenFileDialog) sender).FileNames;
-            FillGridview(filenames);
+            FillGridview(((OpenFileDialog) sender).FileNames);
         }
 
         private void FillGridview(string[] filenames)
